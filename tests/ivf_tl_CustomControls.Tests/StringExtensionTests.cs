@@ -1,0 +1,23 @@
+using System;
+using ivf_tl_CustomControls;
+using Xunit;
+
+namespace ivf_tl_CustomControls.Tests
+{
+    public class StringExtensionTests
+    {
+        [Fact]
+        public void GenericValueConvertsOrGivesDefault()
+        {
+            Assert.Equal(42, "42".Value<int>());
+            Assert.Equal(0, "abc".Value<int>());
+        }
+
+        [Fact]
+        public void TypedValueConvertsOrGivesNull()
+        {
+            Assert.Equal(2.5, "2.5".Value(typeof(double)));
+            Assert.Null("abc".Value(typeof(int)));
+        }
+    }
+}
