@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 
 namespace ivf_tl_CustomControls
 {
@@ -10,24 +11,20 @@ namespace ivf_tl_CustomControls
     /// </summary>
     internal static class HandleCollector
     {
-        private static readonly object _typesLock = new object();
-        private static HandleType[] _types = new HandleType[0];
+        private static readonly List<HandleType> _types = new List<HandleType>();
 
         internal static int RegisterType(string name, int initialThreshold, int maximumThreshold)
         {
-            lock (_typesLock)
+            lock (_types)
             {
-                var types = new HandleType[_types.Length + 1];
-                Array.Copy(_types, types, _types.Length);
-                types[_types.Length] = new HandleType(initialThreshold, maximumThreshold);
-                _types = types;
-                return _types.Length - 1;
+                _types.Add(new HandleType(initialThreshold, maximumThreshold));
+                return _types.Count - 1;
             }
         }
 
         internal static void Add(int id)
         {
-            if (_types[id].Add())
+            if (TypeOf(id).Add())
             {
                 GC.Collect();
             }
@@ -35,13 +32,21 @@ namespace ivf_tl_CustomControls
 
         internal static void Remove(int id)
         {
-            _types[id].Remove();
+            TypeOf(id).Remove();
         }
 
         internal static IntPtr Remove(IntPtr handle, int id)
         {
             Remove(id);
             return handle;
+        }
+
+        private static HandleType TypeOf(int id)
+        {
+            lock (_types)
+            {
+                return _types[id];
+            }
         }
 
         private sealed class HandleType
