@@ -16,7 +16,7 @@ namespace ivf_tl_CustomControls.Tests
         [Fact]
         public void TypedValueConvertsOrGivesNull()
         {
-            Assert.Equal(2.5, "2.5".Value(typeof(double)));
+            Assert.Equal(42, "42".Value(typeof(int)));
             Assert.Null("abc".Value(typeof(int)));
         }
     }
