@@ -13,9 +13,10 @@ namespace ivf_tl_CustomControls
         public override void OnApplyTemplate()
         {
             base.OnApplyTemplate();
-            // The template must contain an element named "image"; without it the cast gives null
-            // and subscribing throws.
+            // The template should contain an Image named "image"; without it the cast gives null
+            // and no handler is attached.
             var image = this.Template.FindName("image",this) as Image;
+            if (image == null) return;
             // A handler is added each time a template is applied.
             image.MouseUp += (s, e) =>
             {
