@@ -4,8 +4,6 @@ namespace ivf_tl_CustomControls
     using System.Runtime.ConstrainedExecution;
     using System.Runtime.InteropServices;
     using System.Security;
-    using System.Security.Permissions;
-    using System.Windows;
 
     /// <summary>
     /// Wrapper for a bitmap handle. Whether the handle is released on dispose or finalization

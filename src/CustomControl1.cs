@@ -1,4 +1,3 @@
-using System.Runtime.Versioning;
 using System.Windows;
 using System.Windows.Controls;
 

@@ -1,4 +1,3 @@
-using System.Runtime.Versioning;
 using System.Windows;
 
 namespace ivf_tl_CustomControls

@@ -1,6 +1,3 @@
-using System;
-using System.Runtime.Versioning;
-
 namespace ivf_tl_CustomControls
 {
     internal sealed class IconHandle : WpfSafeHandle

@@ -1,6 +1,3 @@
-using System.Windows;
-using System.Windows.Interop;
-
 namespace ivf_tl_CustomControls;
 
 /// <summary>

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Input;
-using System.Windows;
 
 namespace ivf_tl_CustomControls
 {

@@ -1,6 +1,4 @@
 using System.Security;
-using System.Windows.Interop;
-using System.Runtime.InteropServices;
 using Microsoft.Win32.SafeHandles;
 
 namespace ivf_tl_CustomControls;
