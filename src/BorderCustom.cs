@@ -63,9 +63,9 @@ namespace ivf_tl_CustomControls
                 int value = (int)baseValue;
 
                 if (value == 1)
-                    return (int)1;
+                    return 1;
 
-                return (int)0;
+                return 0;
             }
 
             return baseValue;

@@ -40,11 +40,11 @@ namespace ivf_tl_CustomControls
         /// Maximum height of each part's list, 142 by default. Unlike the other dropdowns, there is
         /// no popup width property here.
         /// </summary>
-        public static readonly DependencyProperty ItemMaxHeightProperty = DependencyProperty.Register("ItemMaxHeight", typeof(double), typeof(ComBoxCustomTime), new PropertyMetadata((double)142));
+        public static readonly DependencyProperty ItemMaxHeightProperty = DependencyProperty.Register("ItemMaxHeight", typeof(double), typeof(ComBoxCustomTime), new PropertyMetadata(142.0));
         /// <summary>
         /// The part lists are shifted down 5 by default, relative to ItemPlacementMode.
         /// </summary>
-        public static readonly DependencyProperty ItemVerticalOffsetProperty = DependencyProperty.Register("ItemVerticalOffset", typeof(double), typeof(ComBoxCustomTime), new PropertyMetadata((double)5));
+        public static readonly DependencyProperty ItemVerticalOffsetProperty = DependencyProperty.Register("ItemVerticalOffset", typeof(double), typeof(ComBoxCustomTime), new PropertyMetadata(5.0));
         public static readonly DependencyProperty DefeatImageSourceProperty = DependencyProperty.Register("DefeatImageSource", typeof(ImageSource), typeof(ComBoxCustomTime), new PropertyMetadata(null));
         /// <summary>
         /// Unlike the other controls, this class has no OnApplyTemplate, so a null open icon is
@@ -99,7 +99,7 @@ namespace ivf_tl_CustomControls
         //选年
         public object SelectYearItem
         {
-            get { return (object)GetValue(SelectYearItemProperty); }
+            get { return GetValue(SelectYearItemProperty); }
             set { SetValue(SelectYearItemProperty, value); }
         }
         //选分改变
@@ -113,25 +113,25 @@ namespace ivf_tl_CustomControls
         //选月
         public object SelectMonthItem
         {
-            get { return (object)GetValue(SelectMonthItemProperty); }
+            get { return GetValue(SelectMonthItemProperty); }
             set { SetValue(SelectMonthItemProperty, value); }
         }
         //选日
         public object SelectDayItem
         {
-            get { return (object)GetValue(SelectDayItemProperty); }
+            get { return GetValue(SelectDayItemProperty); }
             set { SetValue(SelectDayItemProperty, value); }
         }
         //选时
         public object SelectHourItem
         {
-            get { return (object)GetValue(SelectHourItemProperty); }
+            get { return GetValue(SelectHourItemProperty); }
             set { SetValue(SelectHourItemProperty, value); }
         }
         //选分
         public object SelectMinItem
         {
-            get { return (object)GetValue(SelectMinItemProperty); }
+            get { return GetValue(SelectMinItemProperty); }
             set { SetValue(SelectMinItemProperty, value); }
         }
         //选项弹出布局

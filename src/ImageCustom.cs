@@ -21,32 +21,32 @@ namespace ivf_tl_CustomControls
         /// </summary>
         static ImageCustom()
         {
-            IconSourceProperty = DependencyProperty.Register(nameof (IconSource), typeof (ImageSource), typeof (ImageCustom), new PropertyMetadata((PropertyChangedCallback) null));
-            MouseOverIconSourceProperty = DependencyProperty.Register(nameof (MouseOverIconSource), typeof (ImageSource), typeof (ImageCustom), new PropertyMetadata((PropertyChangedCallback) null));
-            EnabledIconSourceProperty = DependencyProperty.Register(nameof (EnabledIconSource), typeof (ImageSource), typeof (ImageCustom), new PropertyMetadata((PropertyChangedCallback) null));
+            IconSourceProperty = DependencyProperty.Register(nameof(IconSource), typeof(ImageSource), typeof(ImageCustom), new PropertyMetadata(null));
+            MouseOverIconSourceProperty = DependencyProperty.Register(nameof(MouseOverIconSource), typeof(ImageSource), typeof(ImageCustom), new PropertyMetadata(null));
+            EnabledIconSourceProperty = DependencyProperty.Register(nameof(EnabledIconSource), typeof(ImageSource), typeof(ImageCustom), new PropertyMetadata(null));
             // This must run before any instance exists so the theme style for ImageCustom is
             // found.
-            DefaultStyleKeyProperty.OverrideMetadata(typeof (ImageCustom), (PropertyMetadata) new FrameworkPropertyMetadata((object) typeof (ImageCustom)));
+            DefaultStyleKeyProperty.OverrideMetadata(typeof(ImageCustom), new FrameworkPropertyMetadata(typeof(ImageCustom)));
         }
 
         public ImageSource IconSource
         {
             // XAML and bindings call GetValue and SetValue directly, so these wrappers must hold
             // no extra logic.
-            get => (ImageSource) this.GetValue(ImageCustom.IconSourceProperty);
-            set => this.SetValue(ImageCustom.IconSourceProperty, (object) value);
+            get => (ImageSource)GetValue(IconSourceProperty);
+            set => SetValue(IconSourceProperty, value);
         }
 
         public ImageSource MouseOverIconSource
         {
-            get => (ImageSource) this.GetValue(ImageCustom.MouseOverIconSourceProperty);
-            set => this.SetValue(ImageCustom.MouseOverIconSourceProperty, (object) value);
+            get => (ImageSource)GetValue(MouseOverIconSourceProperty);
+            set => SetValue(MouseOverIconSourceProperty, value);
         }
 
         public ImageSource EnabledIconSource
         {
-            get => (ImageSource) this.GetValue(ImageCustom.EnabledIconSourceProperty);
-            set => this.SetValue(ImageCustom.EnabledIconSourceProperty, (object) value);
+            get => (ImageSource)GetValue(EnabledIconSourceProperty);
+            set => SetValue(EnabledIconSourceProperty, value);
         }
     }
 }

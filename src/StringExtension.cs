@@ -29,7 +29,7 @@ namespace ivf_tl_CustomControls
         {
             try
             {
-                return (Object)TypeDescriptor.GetConverter(type).ConvertFromString(input);
+                return TypeDescriptor.GetConverter(type).ConvertFromString(input);
             }
             catch
             {
