@@ -127,7 +127,7 @@ namespace ivf_tl_CustomControls
                 new PropertyMetadata(null));
             MouseOverBackgroundProperty = DependencyProperty.Register("MouseOverBackground", typeof(Brush), typeof(ButtonLeftImageBorder),
                 new PropertyMetadata(null));
-            FrameworkElement.DefaultStyleKeyProperty.OverrideMetadata((typeof(ButtonLeftImageBorder)),
+            FrameworkElement.DefaultStyleKeyProperty.OverrideMetadata(typeof(ButtonLeftImageBorder),
                 new FrameworkPropertyMetadata(typeof(ButtonLeftImageBorder)));
         }
 

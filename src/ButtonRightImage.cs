@@ -126,7 +126,7 @@ namespace ivf_tl_CustomControls
                 new PropertyMetadata(null));
             MouseOverForegroundProperty = DependencyProperty.Register("MouseOverForeground", typeof(Brush), typeof(ButtonRightImage),
                 new PropertyMetadata(null));
-            FrameworkElement.DefaultStyleKeyProperty.OverrideMetadata((typeof(ButtonRightImage)),
+            FrameworkElement.DefaultStyleKeyProperty.OverrideMetadata(typeof(ButtonRightImage),
                 new FrameworkPropertyMetadata(typeof(ButtonRightImage)));
         }
 

@@ -41,7 +41,7 @@ namespace ivf_tl_CustomControls
                 new PropertyMetadata(null));
             MouseOverBackgroundSourceProperty = DependencyProperty.Register("MouseOverBackgroundSource", typeof(ImageSource), typeof(CanvasCustom),
                 new PropertyMetadata(null));
-            FrameworkElement.DefaultStyleKeyProperty.OverrideMetadata((typeof(CanvasCustom)),
+            FrameworkElement.DefaultStyleKeyProperty.OverrideMetadata(typeof(CanvasCustom),
                 new FrameworkPropertyMetadata(typeof(CanvasCustom)));
         }
 

@@ -47,7 +47,7 @@ namespace ivf_tl_CustomControls
             // TextCntent is a plain string separate from Content; it starts as null.
             TextCntentProperty = DependencyProperty.Register("TextCntent", typeof(string), typeof(CheckBoxContent),
                 new PropertyMetadata(null));
-            FrameworkElement.DefaultStyleKeyProperty.OverrideMetadata((typeof(CheckBoxContent)),
+            FrameworkElement.DefaultStyleKeyProperty.OverrideMetadata(typeof(CheckBoxContent),
                 new FrameworkPropertyMetadata(typeof(CheckBoxContent)));
         }
     }

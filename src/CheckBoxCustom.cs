@@ -30,7 +30,7 @@ namespace ivf_tl_CustomControls
         {
             CheckImageSourceProperty = DependencyProperty.Register("CheckImageSource", typeof(ImageSource), typeof(CheckBoxCustom),
                 new PropertyMetadata(null));
-            FrameworkElement.DefaultStyleKeyProperty.OverrideMetadata((typeof(CheckBoxCustom)),
+            FrameworkElement.DefaultStyleKeyProperty.OverrideMetadata(typeof(CheckBoxCustom),
                 new FrameworkPropertyMetadata(typeof(CheckBoxCustom)));
         }
     }

@@ -64,7 +64,7 @@ namespace ivf_tl_CustomControls
                 new PropertyMetadata(null));
             ImageSourceUrlProperty = DependencyProperty.Register("ImageSourceUrl", typeof(ImageSource), typeof(CheckBoxImage),
                 new PropertyMetadata(null));
-            FrameworkElement.DefaultStyleKeyProperty.OverrideMetadata((typeof(CheckBoxImage)),
+            FrameworkElement.DefaultStyleKeyProperty.OverrideMetadata(typeof(CheckBoxImage),
                 new FrameworkPropertyMetadata(typeof(CheckBoxImage)));
         }
     }

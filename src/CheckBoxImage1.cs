@@ -63,7 +63,7 @@ namespace ivf_tl_CustomControls
                 new PropertyMetadata(null));
             ImageSourceUrlProperty = DependencyProperty.Register("ImageSourceUrl", typeof(ImageSource), typeof(CheckBoxImage1),
                 new PropertyMetadata(null));
-            FrameworkElement.DefaultStyleKeyProperty.OverrideMetadata((typeof(CheckBoxImage1)),
+            FrameworkElement.DefaultStyleKeyProperty.OverrideMetadata(typeof(CheckBoxImage1),
                 new FrameworkPropertyMetadata(typeof(CheckBoxImage1)));
         }
     }

@@ -42,7 +42,7 @@ namespace ivf_tl_CustomControls
                 new PropertyMetadata(null));
             CheckImageSourceProperty = DependencyProperty.Register("CheckImageSource", typeof(ImageSource), typeof(CheckBoxNoFrameCustom),
                 new PropertyMetadata(null));
-            FrameworkElement.DefaultStyleKeyProperty.OverrideMetadata((typeof(CheckBoxNoFrameCustom)),
+            FrameworkElement.DefaultStyleKeyProperty.OverrideMetadata(typeof(CheckBoxNoFrameCustom),
                 new FrameworkPropertyMetadata(typeof(CheckBoxNoFrameCustom)));
         }
 

@@ -112,7 +112,7 @@ namespace ivf_tl_CustomControls
                 typeof(ComBoxCustom), new PropertyMetadata(null));
             OpenImageSourceProperty = DependencyProperty.Register("OpenImageSource", typeof(ImageSource),
                 typeof(ComBoxCustom), new PropertyMetadata(null));
-            FrameworkElement.DefaultStyleKeyProperty.OverrideMetadata((typeof(ComBoxCustom)),
+            FrameworkElement.DefaultStyleKeyProperty.OverrideMetadata(typeof(ComBoxCustom),
                 new FrameworkPropertyMetadata(typeof(ComBoxCustom)));
         }
 
