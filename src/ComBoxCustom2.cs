@@ -56,9 +56,9 @@ namespace ivf_tl_CustomControls
             // The lookup is by the name "button" inside the applied template. The cast with as
             // yields null when the element is missing or is not a Button, and then no handler is
             // attached.
-            Button  m_ClearSeach = this.Template.FindName("button", this) as Button;
-            if (m_ClearSeach == null) return;
-            m_ClearSeach.Click += (s, e) =>
+            Button clearButton = this.Template.FindName("button", this) as Button;
+            if (clearButton == null) return;
+            clearButton.Click += (s, e) =>
             {
                 // Clearing SelectedItem also sets SelectedIndex to -1 and raises SelectionChanged
                 // with the removed item.

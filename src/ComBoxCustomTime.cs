@@ -34,7 +34,7 @@ namespace ivf_tl_CustomControls
         /// Only the minute selection has a change callback. The other four parts change without
         /// notifying this class.
         /// </summary>
-        public static readonly DependencyProperty SelectMinItemProperty = DependencyProperty.Register("SelectMinItem", typeof(object), typeof(ComBoxCustomTime), new PropertyMetadata(null, SelectItemPropertyChangedCallbackC));
+        public static readonly DependencyProperty SelectMinItemProperty = DependencyProperty.Register("SelectMinItem", typeof(object), typeof(ComBoxCustomTime), new PropertyMetadata(null, SelectMinItemPropertyChangedCallback));
         public static readonly DependencyProperty ItemPlacementModeProperty = DependencyProperty.Register("ItemPlacementMode", typeof(PlacementMode), typeof(ComBoxCustomTime), new PropertyMetadata(PlacementMode.Bottom));
         /// <summary>
         /// Maximum height of each part's list, 142 by default. Unlike the other dropdowns, there is
@@ -103,12 +103,10 @@ namespace ivf_tl_CustomControls
             set { SetValue(SelectYearItemProperty, value); }
         }
         //选分改变
-        private static void SelectItemPropertyChangedCallbackC(DependencyObject d, DependencyPropertyChangedEventArgs e)
+        private static void SelectMinItemPropertyChangedCallback(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
-            // Pattern match that returns early when the callback is raised on some other object
-            // type.
-            if (!(d is ComBoxCustomTime comBoxEditSelect)) return;
-            object node = e.NewValue;
+            // Only checks the type; the new minute value is not used here.
+            if (!(d is ComBoxCustomTime)) return;
         }
         //选月
         public object SelectMonthItem
